@@ -229,7 +229,7 @@ namespace Evlatia.Entities
             _tipoEntrega = TipoEntregaHelper.FromReader(reader, "CveEntrega", "S");
             _origenPrecio = OrigenPrecioHelper.FromReader(reader, "OrigenPrecio", "PRECIOS");
             _tipo = TipoArticuloHelper.FromReader(reader, "CveTipo", "P");
-            _status = Entidad.GetStatus(reader, "cvestatus", Status.ACTIVO);
+            _status = StatusHelper.FromReader(reader, "cvestatus", "A");
         }
         #endregion
     }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using Zeion.Entities;
+using Zeion.Util;
 
 namespace Evlatia.Entities
 {

@@ -1,0 +1,11 @@
+using Zeion.Entities;
+
+namespace Evlatia.Entities
+{
+    /// <summary>
+    /// Representa el cliente al que pertenece una venta.
+    /// </summary>
+    public class Cliente : Auditoria
+    {
+    }
+}

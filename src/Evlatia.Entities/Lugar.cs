@@ -1,0 +1,11 @@
+using Zeion.Entities;
+
+namespace Evlatia.Entities
+{
+    /// <summary>
+    /// Representa un lugar, como la dirección asociada a una venta.
+    /// </summary>
+    public class Lugar : Auditoria
+    {
+    }
+}

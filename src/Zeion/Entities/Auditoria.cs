@@ -1,0 +1,9 @@
+namespace Zeion.Entities
+{
+    /// <summary>
+    /// Representa la base de las entidades del sistema.
+    /// </summary>
+    public class Auditoria : Entity
+    {
+    }
+}
