@@ -276,11 +276,11 @@ namespace Evlatia.Entities
             _correos = Entity.GetString(reader, "correos", string.Empty);
 
             _nidprospecto = Entity.GetInt(reader, "nidprospecto", 0);
-            _dfecharegistro = Entity.GetString(reader, "telefonos", string.Empty);
+            _dfecharegistro = Entity.GetString(reader, "dfecharegistro", string.Empty);
 
             _snombrecompleto = Entity.GetString(reader, "snombrecompleto", string.Empty);
 
-            _nidconvenio = Entity.GetUInt(reader, "nidconventio", 0);
+            _nidconvenio = Entity.GetUInt(reader, "nidconvenio", 0);
             _nidproducto = Entity.GetUInt(reader, "nidproducto", 0);
             _nimportesolicitado = Entity.GetDecimal(reader, "nimportesolicitado", Decimal.Zero);
             _nmontodispuesto = Entity.GetDecimal(reader, "nmontodispuesto", Decimal.Zero);

@@ -8,9 +8,10 @@ namespace Evlatia.Entities.Tests
         public void ClientesCrediErps_LeeCadaFilaEnUnCliente()
         {
             ClientesCrediErps clientes = new ClientesCrediErps(Consulta.Reader(
-                new[] { "Id", "Nombre", "Paterno", "Sexo", "nidprospecto", "nimportesolicitado", "Scolonia", "smunicipio" },
-                new object[] { 1, "Ana", "Pérez", 2, -1, 5000m, "Centro", "Mérida" },
-                new object[] { 2, "Eva", "Solís", 1, 8, 0m, "Norte", "Progreso" }));
+                new[] { "Id", "Nombre", "Paterno", "Sexo", "nidprospecto", "nimportesolicitado", "Scolonia", "smunicipio",
+                        "telefonos", "dfecharegistro", "nidconvenio" },
+                new object[] { 1, "Ana", "Pérez", 2, -1, 5000m, "Centro", "Mérida", "9991234567", "2026-01-15", 12 },
+                new object[] { 2, "Eva", "Solís", 1, 8, 0m, "Norte", "Progreso", "9997654321", "2026-02-20", 13 }));
 
             Assert.Equal(2, clientes.Count);
             ClientesCrediErp cliente = clientes[0];
@@ -22,6 +23,9 @@ namespace Evlatia.Entities.Tests
             Assert.Equal(5000m, cliente.nimportesolicitado);
             Assert.Equal("Centro", cliente.Scolonia);
             Assert.Equal("Mérida", cliente.SMunicipio);
+            Assert.Equal("9991234567", cliente.telefonos);
+            Assert.Equal("2026-01-15", cliente.dfecharegistro);
+            Assert.Equal(12u, cliente.nidconvenio);
             Assert.Equal("Eva", clientes[1].Nombre);
         }
     }
