@@ -346,7 +346,7 @@ namespace Evlatia.Entities
       get { return _direccion; }
       set
       {
-        _idDireccion = (UInt32)(value != null ? value.Id : 0);
+        _idDireccion = value != null ? value.Id : 0;
         _direccion = value;
       }
     }
@@ -751,7 +751,7 @@ namespace Evlatia.Entities
       get { return _direccion; }
       set
       {
-        _idDireccion = (UInt32)(value != null ? value.Id : 0);
+        _idDireccion = value != null ? value.Id : 0;
         _direccion = value;
       }
     }
